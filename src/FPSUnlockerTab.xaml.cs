@@ -127,9 +127,8 @@ namespace aaaaaaaaaaaaaaaaaa
 
             // Waits out the 1000 ms slide before launching the tool and closing.
             await Task.Delay(1000);
-            // The relative path resolves against the current working directory, not the
-            // executable's folder.
-            Process.Start(@".\bin\programs\rbxfpsunlocker.exe");
+            // The tool is looked for under the program's own folder, wherever it was started from.
+            Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"bin\programs\rbxfpsunlocker.exe"));
             this.Close();
         }
 
@@ -148,22 +147,27 @@ namespace aaaaaaaaaaaaaaaaaa
 
             await Task.Delay(1000);
 
-            try
+            bool failed = false;
+            // The name is given without ".exe". When no such process runs, the array is empty
+            // and nothing happens.
+            foreach (var proc in Process.GetProcessesByName("rbxfpsunlocker"))
             {
-                // The name is given without ".exe". When no such process runs, the array is empty
-                // and nothing happens.
-                foreach (var proc in Process.GetProcessesByName("rbxfpsunlocker"))
+                try
                 {
-                    // Kill throws if a process has already exited or cannot be ended. The first
-                    // failure leaves the loop, so later matches stay running.
+                    // Kill throws if a process has already exited or cannot be ended. The failure
+                    // is noted and the loop goes on, so later matches are still ended.
                     proc.Kill();
                 }
+                catch (Exception)
+                {
+                    failed = true;
+                }
             }
-            catch (Exception)
-            {
 
-                // The failure is reported through the ErrorMessage setting, which is saved before
-                // Message is created.
+            if (failed)
+            {
+                // Any failure is reported once, through the ErrorMessage setting, which is saved
+                // before Message is created.
                 Properties.Settings.Default.ErrorMessage = "Failed to close!";
                 Properties.Settings.Default.Save();
                 Message error = new Message();
