@@ -103,27 +103,27 @@ namespace aaaaaaaaaaaaaaaaaa
             CocoMessageBox.Text = Properties.Settings.Default.ErrorMessage;
             Fade(MainBorder);
             Fade(CocoMessageBox);
-            Fade(Button1);
-            Fade(Button2);
+            Fade(OpenButton);
+            Fade(CloseButton);
 
             ObjectShift(CocoMessageBox, CocoMessageBox.Margin, new Thickness(205, 117, 0, 0));
 
-            ObjectShift(Button2, Button2.Margin, new Thickness(0, 246, 223, 75));
-            ObjectShift(Button1, Button1.Margin, new Thickness(0, 246, 271, 75));
+            ObjectShift(CloseButton, CloseButton.Margin, new Thickness(0, 246, 223, 75));
+            ObjectShift(OpenButton, OpenButton.Margin, new Thickness(0, 246, 271, 75));
         }
 
         private async void OpenButton_Click(object sender, RoutedEventArgs e)
         {
             FadeOut(MainBorder);
             FadeOut(CocoMessageBox);
-            FadeOut(Button1);
+            FadeOut(OpenButton);
             FadeOut(Label1);
-            FadeOut(Button2);
+            FadeOut(CloseButton);
 
             ObjectShift(CocoMessageBox, CocoMessageBox.Margin, new Thickness(205, 285, 0, -59));
 
-            ObjectShift(Button1, Button1.Margin, new Thickness(0, 409, 271, -88));
-            ObjectShift(Button2, Button2.Margin, new Thickness(0, 409, 223, -88));
+            ObjectShift(OpenButton, OpenButton.Margin, new Thickness(0, 409, 271, -88));
+            ObjectShift(CloseButton, CloseButton.Margin, new Thickness(0, 409, 223, -88));
 
             // Waits out the 1000 ms slide before launching the tool and closing.
             await Task.Delay(1000);
@@ -136,14 +136,14 @@ namespace aaaaaaaaaaaaaaaaaa
         {
             FadeOut(MainBorder);
             FadeOut(CocoMessageBox);
-            FadeOut(Button1);
+            FadeOut(OpenButton);
             FadeOut(Label1);
-            FadeOut(Button2);
+            FadeOut(CloseButton);
 
             ObjectShift(CocoMessageBox, CocoMessageBox.Margin, new Thickness(205, 285, 0, -59));
 
-            ObjectShift(Button1, Button1.Margin, new Thickness(0, 409, 271, -88));
-            ObjectShift(Button2, Button2.Margin, new Thickness(0, 409, 223, -88));
+            ObjectShift(OpenButton, OpenButton.Margin, new Thickness(0, 409, 271, -88));
+            ObjectShift(CloseButton, CloseButton.Margin, new Thickness(0, 409, 223, -88));
 
             await Task.Delay(1000);
 
