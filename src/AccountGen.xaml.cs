@@ -141,7 +141,7 @@ namespace aaaaaaaaaaaaaaaaaa
             ObjectShift(GenerateButtonBorder, GenerateButtonBorder.Margin, new Thickness(267, 313, 155, 10));
 
             // This matches duration2, so the window hides only after the slide-out has finished.
-            await Task.Delay(1000);
+            await Task.Delay(duration2);
 
             // The window is hidden rather than closed, so the same instance can be shown again.
             this.Hide();

@@ -126,7 +126,7 @@ namespace aaaaaaaaaaaaaaaaaa
             ObjectShift(CloseButton, CloseButton.Margin, new Thickness(0, 409, 223, -88));
 
             // Waits out the 1000 ms slide before launching the tool and closing.
-            await Task.Delay(1000);
+            await Task.Delay(duration2);
             // The tool is looked for under the program's own folder, wherever it was started from.
             Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"bin\programs\rbxfpsunlocker.exe"));
             this.Close();
@@ -145,7 +145,7 @@ namespace aaaaaaaaaaaaaaaaaa
             ObjectShift(OpenButton, OpenButton.Margin, new Thickness(0, 409, 271, -88));
             ObjectShift(CloseButton, CloseButton.Margin, new Thickness(0, 409, 223, -88));
 
-            await Task.Delay(1000);
+            await Task.Delay(duration2);
 
             bool failed = false;
             // The name is given without ".exe". When no such process runs, the array is empty
